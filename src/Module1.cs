@@ -31,12 +31,12 @@ namespace FFWebService
 
         private static void loader()
         {
-            string configPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string configPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             configPath = Strings.InStr(configPath, "file:\\", CompareMethod.Binary) == 1 ? configPath.Substring(6) : configPath;
             string[] lines;
             try
             {
-                lines = File.ReadAllLines(configPath + "\\FF_config_Path.dat"); // Load configuration files
+                lines = File.ReadAllLines(Path.Combine(configPath, "FF_config_Path.dat")); // Load configuration files
             }
             catch (Exception)
             {
@@ -55,7 +55,7 @@ namespace FFWebService
 
         private static void get_unit_info(string serialN, string station, string user, int outChoice)
         {
-            string configPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string configPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             configPath = Strings.InStr(configPath, "file:\\", CompareMethod.Binary) == 1 ? configPath.Substring(6) : configPath;
             aurnt501.FFTesterWS ffWS = new aurnt501.FFTesterWS();
             long resultVal;
@@ -77,7 +77,7 @@ namespace FFWebService
             }
             else
             {
-                File.AppendAllText(configPath + "\\GetUnitInfo\\" + serialN + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt", Conversions.ToString(resultVal) + "\r\n" + validationMsg);
+                File.AppendAllText(Path.Combine(configPath, "GetUnitInfo", serialN + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt"), Conversions.ToString(resultVal) + "\r\n" + validationMsg);
             }
 
             Debug.Print("Getunitinfo Response Number: " + Conversions.ToString(resultVal));
