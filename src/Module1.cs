@@ -58,6 +58,7 @@ namespace FFWebService
             string configPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             configPath = Strings.InStr(configPath, "file:\\", CompareMethod.Binary) == 1 ? configPath.Substring(6) : configPath;
             aurnt501.FFTesterWS ffWS = new aurnt501.FFTesterWS();
+            ffWS.Url = wsServer;
             long resultVal;
             string validationMsg = null;
             try
@@ -89,6 +90,7 @@ namespace FFWebService
         {
             long resultVal = 0;
             aurnt501.FFTesterWS ffWS = new aurnt501.FFTesterWS();
+            ffWS.Url = wsServer;
             string xmlString;
 
             xmlString = File.ReadAllText(xmlPath);

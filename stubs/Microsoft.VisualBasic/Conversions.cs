@@ -10,6 +10,11 @@ namespace Microsoft.VisualBasic.CompilerServices
             return checked((int)Math.Round(double.Parse(Value)));
         }
 
+        public static string ToString(object Value)
+        {
+            return Convert.ToString(Value);
+        }
+
         public static string ToString(long Value)
         {
             return Value.ToString();

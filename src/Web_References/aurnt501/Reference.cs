@@ -10,7 +10,7 @@ namespace FFWebService.aurnt501 {
     public partial class FFTesterWS : global::System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public FFTesterWS() {
-            this.Url = global::FFWebService.Module1.wsServer;
+            this.Url = global::FFWebService.My.MySettings.Default.FFWebService_aurnt501_FFTesterWS;
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetUnitInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
