@@ -103,6 +103,7 @@ namespace FFWebService
             catch (Exception)
             {
                 Console.WriteLine(xmlPath + " Upload Unsuccessful");
+                resultVal = 9999;
             }
 
             Debug.Print("SaveResult Response Number: " + Conversions.ToString(resultVal));

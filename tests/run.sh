@@ -31,7 +31,7 @@ check "unknown command" "Incorrect Function Parameter" "$(ff FOO)"
 
 kill $ws; wait $ws 2>/dev/null
 check "GETUNITINFO, service down" $'9999\n*\nT1: Not ready for Validation in FlexFlow' "$(ff GETUNITINFO T1 FT1 op 1)"
-check "SAVERESULT, service down" "$tmp/good.xml Upload Unsuccessful" "$(ff SAVERESULT "$tmp/good.xml" FT1)"
+check "SAVERESULT, service down" "$tmp/good.xml Upload Unsuccessful"$'\nXML, Save Results File Not properly Processed*' "$(ff SAVERESULT "$tmp/good.xml" FT1)"
 
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]
