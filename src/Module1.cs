@@ -20,12 +20,12 @@ namespace FFWebService
             int counter = 0;
             foreach (string str in args)
             {
-                Debug.Print(counter.ToString() + "_" + Strings.UCase(str.ToString()));
+                Debug.Print(counter.ToString() + "_" + Strings.UCase(str));
                 counter = counter + 1;
             }
 
-            if (args.Length > 5 && Strings.UCase(Strings.Trim(args[1])) == "GETUNITINFO") get_unit_info(Strings.Trim(args[2].ToString()), Strings.Trim(args[3].ToString()), Strings.Trim(args[4].ToString()), Conversions.ToInteger(Strings.Trim(args[5].ToString())));
-            else if (args.Length > 3 && Strings.UCase(Strings.Trim(args[1])) == "SAVERESULT") save_Result(Strings.Trim(args[2].ToString()), Strings.Trim(args[3].ToString()));
+            if (args.Length > 5 && Strings.UCase(Strings.Trim(args[1])) == "GETUNITINFO") get_unit_info(Strings.Trim(args[2]), Strings.Trim(args[3]), Strings.Trim(args[4]), Conversions.ToInteger(Strings.Trim(args[5])));
+            else if (args.Length > 3 && Strings.UCase(Strings.Trim(args[1])) == "SAVERESULT") save_Result(Strings.Trim(args[2]), Strings.Trim(args[3]));
             else Console.WriteLine("Incorrect Function Parameter");
         }
 
@@ -48,7 +48,7 @@ namespace FFWebService
                 if (Strings.Left(line, 1) == "|")
                 {
                     string[] splittedData = Strings.Split(line, "|", -1, CompareMethod.Text);
-                    if (splittedData[1].ToString() == "SERVER") wsServer = splittedData[2].ToString();
+                    if (splittedData[1] == "SERVER") wsServer = splittedData[2];
                 }
             }
         }
